@@ -1,0 +1,144 @@
+namespace Bank
+{
+	/// <summary>
+	/// 註冊表類
+	/// </summary>
+	public class CRegistry
+	{
+		/// <summary>
+		/// Hive codes. CR, UR and CC all resolve to Registry.Users, the same hive.
+		/// </summary>
+		private const string CU = "CU";
+		private const string LM = "LM";
+		private const string CR = "CR";
+		private const string UR = "UR";
+		private const string CC = "CC";
+		public CRegistry()
+		{
+		}
+		#region 取得登錄值
+		public object GetValue(string Key,string SubKey,string Entry)
+		{
+			try
+			{
+				switch(Key)
+				{
+					case CU:
+						Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey);
+						break;
+					case LM:
+						Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey);
+						break;
+					case CR:
+						Microsoft.Win32.Registry.Users.OpenSubKey(SubKey);
+						break;
+					case UR:
+						Microsoft.Win32.Registry.Users.OpenSubKey(SubKey);
+						break;
+					case CC:
+						Microsoft.Win32.Registry.Users.OpenSubKey(SubKey);
+						break;
+					default:
+						break;
+
+				}
+				return null;
+			}
+			catch
+			{
+				return false;
+			}
+		}
+		#endregion
+
+		#region 創建註冊表主鍵
+		/// <summary>
+		/// Creates SubKey under the hive picked by Key. An existing key is opened without error, so
+		/// repeated calls are harmless. Any exception becomes false.
+		/// </summary>
+		public bool CreateKey(string Key,string SubKey)
+		{
+			try
+			{
+				switch(Key)
+				{
+					case CU:
+						Microsoft.Win32.Registry.CurrentUser.CreateSubKey(SubKey);
+						break;
+					case LM:
+						Microsoft.Win32.Registry.LocalMachine.CreateSubKey(SubKey);
+						break;
+					case CR:
+						Microsoft.Win32.Registry.Users.CreateSubKey(SubKey);
+						break;
+					case UR:
+						Microsoft.Win32.Registry.Users.CreateSubKey(SubKey);
+						break;
+					case CC:
+						Microsoft.Win32.Registry.Users.CreateSubKey(SubKey);
+						break;
+					default:
+						break;
+				}
+				// Unknown codes create nothing yet still return true.
+				return true;
+			}
+			catch
+			{                 
+				return false;
+			}
+		}
+		#endregion
+		#region 設定登錄值
+		/// <summary>
+		/// Writes one value into a key that must already exist.
+		/// </summary>
+		public bool SetValue(string Key,string SubKey,string Item,object Value)
+		{
+			Microsoft.Win32.RegistryKey my_cu_server;
+			try
+			{
+				switch(Key)
+				{
+					case CU:
+						// OpenSubKey returns null for a missing key, so SetValue then throws and
+						// the method returns false. Call CreateKey first.
+						my_cu_server = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey,true);
+						my_cu_server.SetValue(Item,Value);
+						my_cu_server.Close();
+						break;
+					case LM:
+						my_cu_server =Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey,true);
+						my_cu_server.SetValue(Item,Value);
+						my_cu_server.Close();
+						break;
+					case UR:
+						my_cu_server =Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
+						my_cu_server.SetValue(Item,Value);
+						my_cu_server.Close();
+						break;
+					case CC:
+						my_cu_server =Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
+						my_cu_server.SetValue(Item,Value);
+						my_cu_server.Close();
+						break;
+					case CR:
+						my_cu_server =Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
+						my_cu_server.SetValue(Item,Value);
+						my_cu_server.Close();
+						break;
+					default:
+						break;
+				}
+				// Unknown codes write nothing yet still return true.
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
+
+		}
+		#endregion
+	}
+}
