@@ -24,20 +24,15 @@ namespace Bank
 				switch(Key)
 				{
 					case CU:
-						Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey);
-						break;
+						return Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey).GetValue(Entry);
 					case LM:
-						Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey);
-						break;
+						return Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey).GetValue(Entry);
 					case CR:
-						Microsoft.Win32.Registry.Users.OpenSubKey(SubKey);
-						break;
+						return Microsoft.Win32.Registry.Users.OpenSubKey(SubKey).GetValue(Entry);
 					case UR:
-						Microsoft.Win32.Registry.Users.OpenSubKey(SubKey);
-						break;
+						return Microsoft.Win32.Registry.Users.OpenSubKey(SubKey).GetValue(Entry);
 					case CC:
-						Microsoft.Win32.Registry.Users.OpenSubKey(SubKey);
-						break;
+						return Microsoft.Win32.Registry.Users.OpenSubKey(SubKey).GetValue(Entry);
 					default:
 						break;
 

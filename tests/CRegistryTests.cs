@@ -21,11 +21,21 @@ namespace Bank.Tests
 		[InlineData("CR")]
 		[InlineData("UR")]
 		[InlineData("CC")]
-		public void CreateKeyThenSetValueSucceedForEachHive(string Key)
+		public void SetValueThenGetValueReadsItBackForEachHive(string Key)
 		{
 			Assert.True(registry.CreateKey(Key,SubKey));
 			Assert.True(registry.CreateKey(Key,SubKey));
 			Assert.True(registry.SetValue(Key,SubKey,"Owner","Alice"));
+			Assert.Equal("Alice",registry.GetValue(Key,SubKey,"Owner"));
+		}
+
+		[Fact]
+		public void GetValueOfMissingEntryKeyOrHive()
+		{
+			Assert.Equal(false,registry.GetValue("CU",SubKey,"Owner"));
+			Assert.True(registry.CreateKey("CU",SubKey));
+			Assert.Null(registry.GetValue("CU",SubKey,"Owner"));
+			Assert.Null(registry.GetValue("XX",SubKey,"Owner"));
 		}
 
 		[Fact]
