@@ -24,15 +24,20 @@ namespace Bank
 				switch(Key)
 				{
 					case CU:
-						return Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey).GetValue(Entry);
+						using(Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey))
+							return key.GetValue(Entry);
 					case LM:
-						return Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey).GetValue(Entry);
+						using(Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey))
+							return key.GetValue(Entry);
 					case CR:
-						return Microsoft.Win32.Registry.Users.OpenSubKey(SubKey).GetValue(Entry);
+						using(Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.Users.OpenSubKey(SubKey))
+							return key.GetValue(Entry);
 					case UR:
-						return Microsoft.Win32.Registry.Users.OpenSubKey(SubKey).GetValue(Entry);
+						using(Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.Users.OpenSubKey(SubKey))
+							return key.GetValue(Entry);
 					case CC:
-						return Microsoft.Win32.Registry.Users.OpenSubKey(SubKey).GetValue(Entry);
+						using(Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.Users.OpenSubKey(SubKey))
+							return key.GetValue(Entry);
 					default:
 						break;
 
@@ -90,7 +95,7 @@ namespace Bank
 		/// </summary>
 		public bool SetValue(string Key,string SubKey,string Item,object Value)
 		{
-			Microsoft.Win32.RegistryKey my_cu_server;
+			Microsoft.Win32.RegistryKey my_cu_server = null;
 			try
 			{
 				switch(Key)
@@ -130,6 +135,7 @@ namespace Bank
 			}
 			catch
 			{
+				my_cu_server?.Close();
 				return false;
 			}
 
