@@ -95,7 +95,7 @@ namespace Bank
 		/// </summary>
 		public bool SetValue(string Key,string SubKey,string Item,object Value)
 		{
-			Microsoft.Win32.RegistryKey my_cu_server = null;
+			Microsoft.Win32.RegistryKey key = null;
 			try
 			{
 				switch(Key)
@@ -103,29 +103,29 @@ namespace Bank
 					case CU:
 						// OpenSubKey returns null for a missing key, so SetValue then throws and
 						// the method returns false. Call CreateKey first.
-						my_cu_server = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey,true);
-						my_cu_server.SetValue(Item,Value);
-						my_cu_server.Close();
+						key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey,true);
+						key.SetValue(Item,Value);
+						key.Close();
 						break;
 					case LM:
-						my_cu_server =Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey,true);
-						my_cu_server.SetValue(Item,Value);
-						my_cu_server.Close();
+						key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SubKey,true);
+						key.SetValue(Item,Value);
+						key.Close();
 						break;
 					case UR:
-						my_cu_server =Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
-						my_cu_server.SetValue(Item,Value);
-						my_cu_server.Close();
+						key = Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
+						key.SetValue(Item,Value);
+						key.Close();
 						break;
 					case CC:
-						my_cu_server =Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
-						my_cu_server.SetValue(Item,Value);
-						my_cu_server.Close();
+						key = Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
+						key.SetValue(Item,Value);
+						key.Close();
 						break;
 					case CR:
-						my_cu_server =Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
-						my_cu_server.SetValue(Item,Value);
-						my_cu_server.Close();
+						key = Microsoft.Win32.Registry.Users.OpenSubKey(SubKey,true);
+						key.SetValue(Item,Value);
+						key.Close();
 						break;
 					default:
 						break;
@@ -135,7 +135,7 @@ namespace Bank
 			}
 			catch
 			{
-				my_cu_server?.Close();
+				key?.Close();
 				return false;
 			}
 
